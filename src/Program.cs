@@ -22,7 +22,7 @@ namespace SmartLauncher
 
             int changes;
 
-            if (Settings.Default.LogEnabled && ApplicationStartInfo.StartMode == StartMode.Shell)
+            if (Settings.Default.LogEnabled && ApplicationStartInfo.StartMode == StartModes.Normal)
             {
                 try
                 {
@@ -42,7 +42,7 @@ namespace SmartLauncher
                 }
             }
 
-            if (ApplicationStartInfo.StartMode == StartMode.Shell)
+            if (ApplicationStartInfo.StartMode == StartModes.Normal)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);

@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+
+namespace SmartLauncher
+{
+    /// <summary>
+    /// A FileStream that never grows past maxLength: a write that would take it further first
+    /// moves the file's content to numbered backups (path.1 the newest, at most maxCount kept) and
+    /// goes on in the emptied file.
+    /// </summary>
+    public class FileStreamWithBackup : FileStream
+    {
+        private string fileName;
+        private long maxLength;
+        private int maxCount;
+        private bool canSplitData = true;
+
+        public FileStreamWithBackup(string path, long maxLength, int maxCount, FileMode mode)
+            : base(path, mode == FileMode.Append ? FileMode.OpenOrCreate : mode, FileAccess.ReadWrite, FileShare.Read)
+        {
+            fileName = Path.GetFullPath(path);
+            this.maxLength = maxLength;
+            this.maxCount = maxCount;
+            if (mode == FileMode.Append)
+            {
+                Seek(0, SeekOrigin.End);
+            }
+        }
+
+        /// <summary>
+        /// When false, a write is never cut across two files: it goes whole into a new file.
+        /// </summary>
+        public bool CanSplitData
+        {
+            get { return canSplitData; }
+            set { canSplitData = value; }
+        }
+
+        public override void Write(byte[] array, int offset, int count)
+        {
+            while (Length > 0 && Length + count > maxLength)
+            {
+                if (canSplitData)
+                {
+                    int part = (int)Math.Max(0, maxLength - Length);
+                    base.Write(array, offset, part);
+                    offset += part;
+                    count -= part;
+                }
+                BackupAndReset();
+            }
+            base.Write(array, offset, count);
+        }
+
+        private void BackupAndReset()
+        {
+            Flush();
+            if (maxCount > 0)
+            {
+                string oldest = string.Format("{0}.{1}", fileName, maxCount);
+                if (File.Exists(oldest))
+                {
+                    File.Delete(oldest);
+                }
+                for (int i = maxCount - 1; i > 0; i--)
+                {
+                    string backup = string.Format("{0}.{1}", fileName, i);
+                    if (File.Exists(backup))
+                    {
+                        File.Move(backup, string.Format("{0}.{1}", fileName, i + 1));
+                    }
+                }
+
+                // The file stays open, so its content is copied through this stream.
+                byte[] content = new byte[Length];
+                Seek(0, SeekOrigin.Begin);
+                int read = 0;
+                while (read < content.Length)
+                {
+                    read += base.Read(content, read, content.Length - read);
+                }
+                File.WriteAllBytes(string.Format("{0}.1", fileName), content);
+            }
+            SetLength(0);
+            Seek(0, SeekOrigin.Begin);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.IO;
+using SmartLauncher.Properties;
+
+namespace SmartLauncher
+{
+    /// <summary>
+    /// The files of the local repository (LocalRoot) or of the remote one (RepositoryHome), as
+    /// found by the last Scan.
+    /// </summary>
+    internal static class RepositoryEngine
+    {
+        private static SortedList<string, RepositoryItem> files = new SortedList<string, RepositoryItem>();
+
+        public static SortedList<string, RepositoryItem> Files { get { return files; } }
+
+        /// <summary>
+        /// Rebuilds Files from the whole repository. With applicationsOnly, only the .exe and .lnk
+        /// files of the sub-folders are kept. Returns false, with Files empty, when the repository
+        /// cannot be read.
+        /// </summary>
+        public static bool Scan(bool isLocal, bool applicationsOnly)
+        {
+            files.Clear();
+            string root = isLocal ? ApplicationStartInfo.LocalRoot : Settings.Default.RepositoryHome;
+            try
+            {
+                foreach (string path in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
+                {
+                    string extension = Path.GetExtension(path).ToLower();
+                    bool inSubFolder = Path.GetDirectoryName(path).Length > root.Length;
+                    if (!applicationsOnly || (inSubFolder && (extension == ".exe" || extension == ".lnk")))
+                    {
+                        RepositoryItem item = new RepositoryItem(path, isLocal);
+                        files.Add(item.Key, item);
+                    }
+                }
+            }
+            catch
+            {
+                files.Clear();
+                return false;
+            }
+            return true;
+        }
+    }
+}
