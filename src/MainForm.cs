@@ -112,8 +112,8 @@ namespace SmartLauncher {
 
             // Configure the User Experience mode
             SetUserExperience(Settings.Default.BasicMode);
-            // LoadSettings has already run, so the mode set just above overrides the restored pane
-            // and bar visibility.
+            // LoadSettings has already run, so in basic mode the mode set just above hides the
+            // restored pane and forces the bars on.
             mnuUserExperience.Visible = Settings.Default.UserExperience;
             toolStripMenuItem6.Visible = Settings.Default.UserExperience;
 
@@ -704,10 +704,9 @@ namespace SmartLauncher {
             mnuLaunchpad.Visible = !basicMode;
             mnuUpdateCenter.Visible = !basicMode;
             toolStripMenuItem1.Visible = !basicMode;
-            // The information pane follows the mode, not mnuInfo.Checked. Returning to advanced
-            // mode shows it even if it was unchecked.
-            InformationPane.Visible = !basicMode;
-            splitterInfo.Visible = !basicMode;
+            // Basic mode hides the information pane; advanced mode shows it as mnuInfo says.
+            InformationPane.Visible = !basicMode && mnuInfo.Checked;
+            splitterInfo.Visible = InformationPane.Visible;
             toolStripMenuItem2.Visible = !basicMode;
             mnuInfo.Visible = !basicMode;
             toolStripMenuItem3.Visible = !basicMode;
