@@ -120,5 +120,24 @@ namespace SmartLauncher.Tests
             Assert.Equal(0, SyncEngine.Compare(repository.Local + "\\", true));
             Assert.Empty(SyncEngine.Files);
         }
+
+        [Fact]
+        public void TheUpdateDialogAppliesTheChangesWhenAcceptedAndLeavesThemWhenDeclined()
+        {
+            Assert.Equal(3, SyncEngine.Compare(repository.Local + "\\", true));
+            using (DoUpdateDialog dialog = new DoUpdateDialog())
+            {
+                Modal.Answer(form => { Modal.Field<Button>(form, "btNo").PerformClick(); return DialogResult.No; }, () => dialog.ShowDialog());
+            }
+            Assert.Equal("old", Local("app/changed.exe"));
+
+            using (DoUpdateDialog dialog = new DoUpdateDialog())
+            {
+                Modal.Answer(form => { Modal.Field<Button>(form, "btYes").PerformClick(); return DialogResult.Yes; }, () => dialog.ShowDialog());
+            }
+            Assert.Equal("new", Local("app/changed.exe"));
+            Assert.False(Directory.Exists(Path.Combine(repository.Local, "gone")));
+            Assert.True(File.Exists(Path.Combine(repository.Programs, "SmartLauncher/app/added.lnk")));
+        }
     }
 }

@@ -49,6 +49,14 @@ namespace SmartLauncher.Tests
         public string Programs { get; private set; }
 
         /// <summary>
+        /// The ShellHome of the launchers that this repository starts, which names their windows.
+        /// </summary>
+        public string Name
+        {
+            get { return "Launcher " + Path.GetFileName(Home).Substring(0, 8); }
+        }
+
+        /// <summary>
         /// Writes a file under root with the given content and date, and returns its path.
         /// </summary>
         public static string Write(string root, string relativePath, string content, DateTime date)
@@ -107,7 +115,7 @@ namespace SmartLauncher.Tests
             }
             XmlDocument config = new XmlDocument();
             config.Load(Path.Combine(build, "launcher.config"));
-            settings = new[] { "RepositoryHome", Remote }.Concat(settings).ToArray();
+            settings = new[] { "RepositoryHome", Remote, "ShellHome", Name }.Concat(settings).ToArray();
             for (int i = 0; i < settings.Length; i += 2)
             {
                 config.SelectSingleNode(string.Format("//setting[@name='{0}']/value", settings[i])).InnerText = settings[i + 1];
@@ -155,6 +163,12 @@ namespace SmartLauncher.Tests
         public void StopLaunchers()
         {
             Run("pkill", string.Format("-f \"{0}\"", Home), null).WaitForExit();
+            WaitFor(() =>
+            {
+                Process pgrep = Run("pgrep", string.Format("-f \"{0}\"", Home), null);
+                pgrep.WaitForExit();
+                return pgrep.ExitCode != 0;
+            }, 10);
         }
 
         public void Dispose()
