@@ -35,9 +35,10 @@ namespace SmartLauncher.Tests
             System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("sh", "\"" + script + "\"");
             start.UseShellExecute = false;
             start.EnvironmentVariables["SMARTLAUNCHER_HOME"] = home;
-            System.Diagnostics.Process.Start(start);
+            // The script ends by running the launcher in its own process.
+            int launcher = System.Diagnostics.Process.Start(start).Id;
 
-            Assert.True(Shows("SmartLauncher - Version 1.00 (Build 000)"));
+            Assert.True(TestRepository.WaitFor(() => TestRepository.Windows(launcher).Contains("SmartLauncher - Version 1.00 (Build 000)"), 60));
             Assert.True(File.Exists(Path.Combine(home, "programs/SmartLauncher/SmartLauncher.lnk")));
             Assert.True(File.Exists(Path.Combine(home, "remote/tools/notes.exe")));
         }
@@ -114,7 +115,7 @@ namespace SmartLauncher.Tests
             Assert.True(Shows(MainWindow));
             Assert.Equal("new release", File.ReadAllText(Path.Combine(repository.Local, "readme.txt")));
             Assert.Equal(TestRepository.NewDate, File.GetLastWriteTime(local));
-            Assert.Empty(Directory.GetFiles(repository.Local).Where(f => Path.GetFileName(f).StartsWith("old_") || Path.GetFileName(f).StartsWith("Self_")));
+            Assert.DoesNotContain(Directory.GetFiles(repository.Local), f => Path.GetFileName(f).StartsWith("old_") || Path.GetFileName(f).StartsWith("Self_"));
         }
     }
 }

@@ -142,11 +142,11 @@ namespace SmartLauncher.Tests
         }
 
         /// <summary>
-        /// The names of the windows shown on the display, as xdotool lists them.
+        /// The names of the windows shown on the display, or by one process, as xdotool lists them.
         /// </summary>
-        public static string[] Windows()
+        public static string[] Windows(int process = 0)
         {
-            ProcessStartInfo start = new ProcessStartInfo("xdotool", "search --onlyvisible --name . getwindowname %@");
+            ProcessStartInfo start = new ProcessStartInfo("xdotool", string.Format("search --onlyvisible {0} --name . getwindowname %@", process == 0 ? "" : "--pid " + process));
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             using (Process xdotool = Process.Start(start))
