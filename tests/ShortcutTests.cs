@@ -17,10 +17,6 @@ namespace SmartLauncher.Tests
 
         public void Dispose()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Hide();
-            }
             repository.Dispose();
         }
 

@@ -35,10 +35,11 @@ namespace SmartLauncher.Tests
             System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("sh", "\"" + script + "\"");
             start.UseShellExecute = false;
             start.EnvironmentVariables["SMARTLAUNCHER_HOME"] = home;
-            // The script ends by running the launcher in its own process.
-            int launcher = System.Diagnostics.Process.Start(start).Id;
+            System.Diagnostics.Process.Start(start);
 
-            Assert.True(TestRepository.WaitFor(() => TestRepository.Windows(launcher).Contains("SmartLauncher - Version 1.00 (Build 000)"), 60));
+            // The information pane names the remote repository that the script made.
+            Assert.True(TestRepository.WaitFor(() => TestRepository.Windows().Contains(Path.Combine(home, "remote")), 60));
+            Assert.Contains("SmartLauncher - Version 1.00 (Build 000)", TestRepository.Windows());
             Assert.True(File.Exists(Path.Combine(home, "programs/SmartLauncher/SmartLauncher.lnk")));
             Assert.True(File.Exists(Path.Combine(home, "remote/tools/notes.exe")));
         }

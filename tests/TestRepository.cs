@@ -142,11 +142,11 @@ namespace SmartLauncher.Tests
         }
 
         /// <summary>
-        /// The names of the windows shown on the display, or by one process, as xdotool lists them.
+        /// The names of the windows shown on the display, as xdotool lists them.
         /// </summary>
-        public static string[] Windows(int process = 0)
+        public static string[] Windows()
         {
-            ProcessStartInfo start = new ProcessStartInfo("xdotool", string.Format("search --onlyvisible {0} --name . getwindowname %@", process == 0 ? "" : "--pid " + process));
+            ProcessStartInfo start = new ProcessStartInfo("xdotool", "search --onlyvisible --name . getwindowname %@");
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             using (Process xdotool = Process.Start(start))
@@ -173,6 +173,10 @@ namespace SmartLauncher.Tests
 
         public void Dispose()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
             StopLaunchers();
             Environment.CurrentDirectory = previousDirectory;
             Settings.Default.Reset();
