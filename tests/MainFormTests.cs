@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,6 +46,15 @@ namespace SmartLauncher.Tests
             Assert.False(pane.Visible);
             Modal.Field<ToolStripMenuItem>(form, "mnuInfo").PerformClick();
             Assert.True(pane.Visible);
+
+            // The Update Center's caption is active and looks different.
+            Bitmap inactive = new Bitmap(caption.Width, caption.Height);
+            caption.DrawToBitmap(inactive, caption.ClientRectangle);
+            Modal.Call(form, "mnuUpdateCenter_Click", null, EventArgs.Empty);
+            Bitmap active = new Bitmap(caption.Width, caption.Height);
+            caption.DrawToBitmap(active, caption.ClientRectangle);
+            Assert.Equal("Application Update Center", caption.Text);
+            Assert.NotEqual(inactive.GetPixel(2, 2), active.GetPixel(2, 2));
         }
 
         [Fact]

@@ -13,5 +13,15 @@ namespace SmartLauncher
             InitializeComponent();
             lblShellHome.Text = Settings.Default.ShellHome;
         }
+
+        /// <summary>
+        /// The start refreshes the splash and then blocks its thread; the pending paint messages
+        /// are handled here so that the splash is drawn before that.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            Application.DoEvents();
+        }
     }
 }
