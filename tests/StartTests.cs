@@ -51,7 +51,7 @@ namespace SmartLauncher.Tests
             var launcher = repository.StartLauncher("\"" + Path.Combine(repository.Local, "office/missing.exe") + "\"");
 
             Assert.True(Shows(repository.Name));
-            TestRepository.Run("xdotool", "key Return", null).WaitForExit();
+            TestRepository.Press(repository.Name, "Return");
 
             Assert.True(launcher.WaitForExit(30000));
             Assert.DoesNotContain(MainWindow, TestRepository.Windows());
@@ -86,9 +86,9 @@ namespace SmartLauncher.Tests
             Assert.True(Shows(MainWindow));
 
             // Options, then the seventh control in tab order: "Update repository at startup".
-            TestRepository.Run("xdotool", "key ctrl+o", null).WaitForExit();
+            TestRepository.Press(MainWindow.Replace("(", "\\(").Replace(")", "\\)"), "ctrl+o");
             Assert.True(Shows("Application options"));
-            TestRepository.Run("xdotool", "key Tab Tab Tab Tab Tab Tab space Return", null).WaitForExit();
+            TestRepository.Press("Application options", "Tab Tab Tab Tab Tab Tab space Return");
             Assert.True(TestRepository.WaitFor(() => !TestRepository.Windows().Contains("Application options")));
             repository.StopLaunchers();
             Assert.False(File.Exists(Path.Combine(repository.Local, "tools/notes.exe")));
@@ -111,7 +111,7 @@ namespace SmartLauncher.Tests
 
             repository.StartLauncher("");
             Assert.True(Shows(repository.Name));
-            TestRepository.Run("xdotool", "key Return", null).WaitForExit();
+            TestRepository.Press(repository.Name, "Return");
 
             Assert.True(Shows(MainWindow));
             Assert.Equal("new release", File.ReadAllText(Path.Combine(repository.Local, "readme.txt")));

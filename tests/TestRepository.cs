@@ -158,6 +158,14 @@ namespace SmartLauncher.Tests
         }
 
         /// <summary>
+        /// Brings the window of that name to the front and types keys into it, as a user does.
+        /// </summary>
+        public static void Press(string window, string keys)
+        {
+            Run("xdotool", string.Format("search --onlyvisible --name \"^{0}$\" windowactivate --sync key {1}", window, keys), null).WaitForExit();
+        }
+
+        /// <summary>
         /// Ends the launchers started from this repository's folders.
         /// </summary>
         public void StopLaunchers()
