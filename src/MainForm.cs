@@ -145,8 +145,10 @@ namespace SmartLauncher {
 
         private void MainForm_Resize(object sender, EventArgs e) {
             // The window is hidden rather than only minimised. The tray icon, shown only here, is
-            // the way back through its double-click or its Restore item.
-            if (WindowState == FormWindowState.Minimized && Settings.Default.HideWhenMinimized) {
+            // the way back through its double-click or its Restore item. While the icon is shown, a
+            // Resize that still finds the window minimized (Mono raises one when Restore shows it
+            // again) does not hide it again.
+            if (WindowState == FormWindowState.Minimized && Settings.Default.HideWhenMinimized && !mySystray.Visible) {
                 Hide();
                 mySystray.Visible = true;
             }

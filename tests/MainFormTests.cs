@@ -145,7 +145,7 @@ namespace SmartLauncher.Tests
         }
 
         [Fact]
-        public void MinimizingPutsTheLauncherInTheTray()
+        public void MinimizingPutsTheLauncherInTheTrayAndRestoreBringsItBack()
         {
             Settings.Default.HideWhenMinimized = true;
             MainForm form = Open();
@@ -153,6 +153,10 @@ namespace SmartLauncher.Tests
             form.WindowState = FormWindowState.Minimized;
             Assert.True(TestRepository.WaitFor(() => !form.Visible, 5));
             Assert.True(Modal.Field<NotifyIcon>(form, "mySystray").Visible);
+
+            Modal.Field<ToolStripMenuItem>(form, "popupRestore").PerformClick();
+            Assert.True(TestRepository.WaitFor(() => form.Visible && form.WindowState == FormWindowState.Normal, 5));
+            Assert.False(Modal.Field<NotifyIcon>(form, "mySystray").Visible);
 
         }
 
