@@ -10,7 +10,6 @@ namespace SmartLauncher
     /// </summary>
     public class FileStreamWithBackup : FileStream
     {
-        private string fileName;
         private long maxLength;
         private int maxCount;
         private bool canSplitData = true;
@@ -18,7 +17,6 @@ namespace SmartLauncher
         public FileStreamWithBackup(string path, long maxLength, int maxCount, FileMode mode)
             : base(path, mode == FileMode.Append ? FileMode.OpenOrCreate : mode, FileAccess.ReadWrite, FileShare.Read)
         {
-            fileName = Path.GetFullPath(path);
             this.maxLength = maxLength;
             this.maxCount = maxCount;
             if (mode == FileMode.Append)
@@ -57,17 +55,15 @@ namespace SmartLauncher
             Flush();
             if (maxCount > 0)
             {
-                string oldest = string.Format("{0}.{1}", fileName, maxCount);
-                if (File.Exists(oldest))
+                if (File.Exists(BackupName(maxCount)))
                 {
-                    File.Delete(oldest);
+                    File.Delete(BackupName(maxCount));
                 }
                 for (int i = maxCount - 1; i > 0; i--)
                 {
-                    string backup = string.Format("{0}.{1}", fileName, i);
-                    if (File.Exists(backup))
+                    if (File.Exists(BackupName(i)))
                     {
-                        File.Move(backup, string.Format("{0}.{1}", fileName, i + 1));
+                        File.Move(BackupName(i), BackupName(i + 1));
                     }
                 }
 
@@ -79,10 +75,18 @@ namespace SmartLauncher
                 {
                     read += base.Read(content, read, content.Length - read);
                 }
-                File.WriteAllBytes(string.Format("{0}.1", fileName), content);
+                File.WriteAllBytes(BackupName(1), content);
             }
             SetLength(0);
             Seek(0, SeekOrigin.Begin);
+        }
+
+        /// <summary>
+        /// The file name of the backup with that number; Name is the log's full path.
+        /// </summary>
+        private string BackupName(int number)
+        {
+            return string.Format("{0}.{1}", Name, number);
         }
     }
 }

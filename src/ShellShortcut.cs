@@ -21,6 +21,8 @@ namespace SmartLauncher
         private const int HasArguments = 0x20;
         private const int HasIconLocation = 0x40;
         private const int IsUnicode = 0x80;
+        // The flags of the five strings of the string data, in the order in which they are stored.
+        private static readonly int[] StringFlags = { HasName, HasRelativePath, HasWorkingDir, HasArguments, HasIconLocation };
         private const int SW_SHOWNORMAL = 1;
         private const int SW_SHOWMAXIMIZED = 3;
         private const int SW_SHOWMINNOACTIVE = 7;
@@ -66,7 +68,7 @@ namespace SmartLauncher
                 {
                     if (!string.IsNullOrEmpty(strings[i]))
                     {
-                        flags |= HasName << i;
+                        flags |= StringFlags[i];
                     }
                 }
 
@@ -128,14 +130,11 @@ namespace SmartLauncher
                 int infoFlags = BitConverter.ToInt32(data, position + 8);
                 if ((infoFlags & 1) != 0)
                 {
-                    int infoHeaderSize = BitConverter.ToInt32(data, position + 4);
-                    Path = ReadString(data, position + BitConverter.ToInt32(data, position + 16), false)
-                        + ReadString(data, position + BitConverter.ToInt32(data, position + 24), false);
-                    if (infoHeaderSize >= 0x24)
-                    {
-                        Path = ReadString(data, position + BitConverter.ToInt32(data, position + 28), true)
-                            + ReadString(data, position + BitConverter.ToInt32(data, position + 32), true);
-                    }
+                    // A header of 0x24 bytes or more adds the Unicode forms of the two paths.
+                    bool unicodePaths = BitConverter.ToInt32(data, position + 4) >= 0x24;
+                    int basePathOffset = BitConverter.ToInt32(data, position + (unicodePaths ? 28 : 16));
+                    int suffixOffset = BitConverter.ToInt32(data, position + (unicodePaths ? 32 : 24));
+                    Path = ReadString(data, position + basePathOffset, unicodePaths) + ReadString(data, position + suffixOffset, unicodePaths);
                 }
                 position += BitConverter.ToInt32(data, position);
             }
@@ -144,7 +143,7 @@ namespace SmartLauncher
             string[] strings = new string[5];
             for (int i = 0; i < strings.Length; i++)
             {
-                if ((flags & (HasName << i)) != 0)
+                if ((flags & StringFlags[i]) != 0)
                 {
                     int length = BitConverter.ToUInt16(data, position) * (unicode ? 2 : 1);
                     strings[i] = (unicode ? Encoding.Unicode : Encoding.Default).GetString(data, position + 2, length);
