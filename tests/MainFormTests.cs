@@ -20,18 +20,10 @@ namespace SmartLauncher.Tests
             repository.Dispose();
         }
 
-        private MainForm Open()
-        {
-            MainForm form = new MainForm();
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         [Fact]
         public void MainWindowShowsTheCaptionAndThisMachinesInformationThatViewInfoHides()
         {
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
 
             WinAppCS.PaneCaption caption = Modal.Field<WinAppCS.PaneCaption>(form, "myCaption");
             Panes.PaneInformation pane = Modal.Field<Panes.PaneInformation>(form, "InformationPane");
@@ -65,7 +57,7 @@ namespace SmartLauncher.Tests
             TestRepository.Write(repository.Local, "tools/notes.exe", "n", TestRepository.OldDate);
             TestRepository.Write(repository.Local, "root.exe", "launcher's own file", TestRepository.OldDate);
 
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
 
             ListView list = Modal.Field<ListView>(form, "myList");
             Assert.Equal(new[] { "notes", "writer" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
@@ -100,7 +92,7 @@ namespace SmartLauncher.Tests
                 Modal.Field<CheckBox>(dialog, "chkAutomaticBackup").CheckState = CheckState.Indeterminate;
                 return DialogResult.None;
             };
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
 
             Modal.Answer(dialog => { toggle(dialog); return DialogResult.Cancel; }, () => Modal.Call(form, "mnuOptions_Click", null, EventArgs.Empty));
             Settings.Default.Reload();
@@ -120,14 +112,14 @@ namespace SmartLauncher.Tests
         [Fact]
         public void TheViewTheBarsThePaneAndTheModeComeBackAtTheNextStart()
         {
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
             Modal.Field<ToolStripMenuItem>(form, "mnuViewList").PerformClick();
             Modal.Field<ToolStripMenuItem>(form, "mnuInfo").PerformClick();
             Modal.Field<ToolStripMenuItem>(form, "mnuToolbar").PerformClick();
             form.Close();
             Settings.Default.Reload();
 
-            form = Open();
+            form = TestRepository.OpenMainForm();
             Assert.Equal(View.List, Modal.Field<ListView>(form, "myList").View);
             Assert.True(Modal.Field<ToolStripMenuItem>(form, "mnuViewList").Checked);
             Assert.False(Modal.Field<Panes.PaneInformation>(form, "InformationPane").Visible);
@@ -138,7 +130,7 @@ namespace SmartLauncher.Tests
             form.Close();
             Settings.Default.Reload();
 
-            form = Open();
+            form = TestRepository.OpenMainForm();
             Assert.True(Modal.Field<ToolStripMenuItem>(form, "mnuModeBasic").Checked);
             Assert.False(Modal.Field<ToolStripMenuItem>(form, "mnuEdit").Visible);
             Assert.True(Modal.Field<ToolStrip>(form, "myToolbar").Visible);
@@ -148,7 +140,7 @@ namespace SmartLauncher.Tests
         public void MinimizingPutsTheLauncherInTheTrayAndRestoreBringsItBack()
         {
             Settings.Default.HideWhenMinimized = true;
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
 
             form.WindowState = FormWindowState.Minimized;
             Assert.True(TestRepository.WaitFor(() => !form.Visible, 5));
@@ -164,7 +156,7 @@ namespace SmartLauncher.Tests
         public void QuittingAsksFirstWithConfirmExit()
         {
             Settings.Default.ConfirmExit = true;
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
 
             var said = Modal.Answer(dialog => DialogResult.No, () => Modal.Field<ToolStripMenuItem>(form, "mnuQuit").PerformClick());
             Assert.Equal(new[] { "Are you sure you want to quit the application" }, said);
@@ -179,7 +171,7 @@ namespace SmartLauncher.Tests
         {
             string help = TestRepository.App(Path.Combine(repository.Home, "help/help.exe"), "help");
             Settings.Default["HelpFile"] = help;
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
 
             ToolStripMenuItem showHelp = Modal.Field<ToolStripMenuItem>(form, "mnuShowHelp");
             Assert.True(showHelp.Available);
@@ -190,7 +182,7 @@ namespace SmartLauncher.Tests
         [Fact]
         public void AboutOpensAndClosesAndSystemInfoShowsTheReport()
         {
-            MainForm form = Open();
+            MainForm form = TestRepository.OpenMainForm();
             string report = null;
 
             var said = Modal.Answer(dialog => DialogResult.OK, () => Modal.Call(form, "mnuAbout_Click", null, EventArgs.Empty));

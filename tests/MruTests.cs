@@ -41,8 +41,7 @@ namespace SmartLauncher.Tests
         {
             string writer = TestRepository.App(Path.Combine(repository.Local, "office/writer.exe"), "writer");
             string calc = TestRepository.App(Path.Combine(repository.Local, "office/calc.exe"), "calc");
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm form = TestRepository.OpenMainForm();
 
             DoubleClick(form, "writer");
             DoubleClick(form, "calc");
@@ -62,8 +61,7 @@ namespace SmartLauncher.Tests
         public void AnEntryWhoseFileWasDeletedIsReportedAndLeavesTheList()
         {
             string writer = TestRepository.App(Path.Combine(repository.Local, "office/writer.exe"), "writer");
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm form = TestRepository.OpenMainForm();
             DoubleClick(form, "writer");
             TestRepository.Ran(writer);
             File.Delete(writer);

@@ -79,8 +79,7 @@ namespace SmartLauncher.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(link.LinkPath));
             link.Path = writer;
             link.Save();
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm form = TestRepository.OpenMainForm();
 
             ListView list = Modal.Field<ListView>(form, "myList");
             list.Items.Cast<ListViewItem>().Single(i => i.Text == "tool").Selected = true;
@@ -94,8 +93,7 @@ namespace SmartLauncher.Tests
         {
             string writer = TestRepository.Write(repository.Local, "office/writer.exe", "w", TestRepository.OldDate);
             ShellEngine.Synchronize(ApplicationStartInfo.LocalRoot);
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm form = TestRepository.OpenMainForm();
             Form target = new Form();
             target.AllowDrop = true;
             target.StartPosition = FormStartPosition.Manual;

@@ -38,8 +38,7 @@ namespace SmartLauncher.Tests
         [Fact]
         public void UpdateCenterListsEveryFileWithItsActionAndOffersUpdateOnlyWhenSomethingIsToDo()
         {
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm form = TestRepository.OpenMainForm();
             Modal.Call(form, "mnuUpdateCenter_Click", null, EventArgs.Empty);
 
             ListView list = Modal.Field<ListView>(form, "myList");
@@ -60,8 +59,7 @@ namespace SmartLauncher.Tests
         public void UpdateAsksForABackupThenCopiesDeletesShowsProgressAndTheShortcutsFollow()
         {
             Settings.Default.AutomaticBackup = CheckState.Indeterminate;
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm form = TestRepository.OpenMainForm();
             Modal.Call(form, "mnuUpdateCenter_Click", null, EventArgs.Empty);
             ToolStripStatusLabel status = Modal.Field<ToolStripStatusLabel>(form, "myStatusText");
             ToolStripProgressBar progress = Modal.Field<ToolStripProgressBar>(form, "myStatusProgress");

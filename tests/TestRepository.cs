@@ -69,6 +69,17 @@ namespace SmartLauncher.Tests
         }
 
         /// <summary>
+        /// Opens the launcher's main window in this process, as the program does.
+        /// </summary>
+        public static MainForm OpenMainForm()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
         /// Compiles stubs/app.cs, which records each run in a .ran file beside it, to path.
         /// </summary>
         public static string App(string path, string product)
