@@ -98,7 +98,7 @@ namespace SmartLauncher.Tests
         public static string Ran(string app)
         {
             string record = Path.ChangeExtension(app, ".ran");
-            WaitFor(() => File.Exists(record));
+            WaitFor(() => File.Exists(record) && new FileInfo(record).Length > 0);
             return File.Exists(record) ? File.ReadAllText(record) : null;
         }
 
