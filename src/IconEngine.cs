@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -8,17 +9,21 @@ namespace SmartLauncher
 {
     /// <summary>
     /// The image lists of the application list, filled with each file's shell icons, and the
-    /// launcher's own icon.
+    /// launcher's own icon. Each thread has its own lists: the window's are bound to its list, and
+    /// the background compare at start reads local files while the window's thread shows them.
     /// </summary>
     internal static class IconEngine
     {
-        private static ImageList smallImageList = NewImageList(16);
-        private static ImageList largeImageList = NewImageList(32);
-        private static Dictionary<string, int> indexes = new Dictionary<string, int>();
+        [ThreadStatic]
+        private static ImageList smallImageList;
+        [ThreadStatic]
+        private static ImageList largeImageList;
+        [ThreadStatic]
+        private static Dictionary<string, int> indexes;
 
-        public static ImageList SmallImageList { get { return smallImageList; } }
+        public static ImageList SmallImageList { get { return smallImageList ?? (smallImageList = NewImageList(16)); } }
 
-        public static ImageList LargeImageList { get { return largeImageList; } }
+        public static ImageList LargeImageList { get { return largeImageList ?? (largeImageList = NewImageList(32)); } }
 
         /// <summary>
         /// Puts the file's small and large icon at one index in both lists and returns it; a path
@@ -28,10 +33,11 @@ namespace SmartLauncher
         {
             string key = path.ToLower();
             int index;
+            indexes = indexes ?? new Dictionary<string, int>();
             if (!indexes.TryGetValue(key, out index))
             {
-                smallImageList.Images.Add(IconReader.GetFileIcon(path, IconReader.IconSize.Small, false));
-                largeImageList.Images.Add(IconReader.GetFileIcon(path, IconReader.IconSize.Large, false));
+                SmallImageList.Images.Add(IconReader.GetFileIcon(path, IconReader.IconSize.Small, false));
+                LargeImageList.Images.Add(IconReader.GetFileIcon(path, IconReader.IconSize.Large, false));
                 index = smallImageList.Images.Count - 1;
                 indexes.Add(key, index);
             }

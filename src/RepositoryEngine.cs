@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using SmartLauncher.Properties;
@@ -6,13 +7,15 @@ namespace SmartLauncher
 {
     /// <summary>
     /// The files of the local repository (LocalRoot) or of the remote one (RepositoryHome), as
-    /// found by the last Scan.
+    /// found by the calling thread's last Scan: the background compare at start scans while the
+    /// window's thread does.
     /// </summary>
     internal static class RepositoryEngine
     {
-        private static SortedList<string, RepositoryItem> files = new SortedList<string, RepositoryItem>();
+        [ThreadStatic]
+        private static SortedList<string, RepositoryItem> files;
 
-        public static SortedList<string, RepositoryItem> Files { get { return files; } }
+        public static SortedList<string, RepositoryItem> Files { get { return files ?? (files = new SortedList<string, RepositoryItem>()); } }
 
         /// <summary>
         /// Rebuilds Files from the whole repository. With applicationsOnly, only the .exe and .lnk
@@ -21,7 +24,7 @@ namespace SmartLauncher
         /// </summary>
         public static bool Scan(bool isLocal, bool applicationsOnly)
         {
-            files.Clear();
+            Files.Clear();
             string root = isLocal ? ApplicationStartInfo.LocalRoot : Settings.Default.RepositoryHome;
             try
             {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SmartLauncher.Properties;
 using Xunit;
@@ -113,6 +114,29 @@ namespace SmartLauncher.Tests
             Settings.Default["RepositoryHome"] = Path.Combine(repository.Home, "offline");
             Assert.Equal(0, SyncEngine.Compare(repository.Local + "\\", true));
             Assert.Empty(SyncEngine.Files);
+        }
+
+        [Fact]
+        public void ABackgroundScanKeepsItsFilesWhileTheWindowsThreadScansTheLocalRepository()
+        {
+            string[] remote = null;
+            ManualResetEvent scanned = new ManualResetEvent(false), localScanned = new ManualResetEvent(false);
+            Thread background = new Thread(() =>
+            {
+                RepositoryEngine.Scan(false, false);
+                scanned.Set();
+                localScanned.WaitOne();
+                remote = RepositoryEngine.Files.Keys.ToArray();
+            });
+            background.Start();
+            scanned.WaitOne();
+
+            RepositoryEngine.Scan(true, false);
+            localScanned.Set();
+            background.Join();
+
+            Assert.Equal(new[] { "/app/added.exe", "/app/changed.exe", "/app/same.exe", "/root.exe" }, remote);
+            Assert.Equal(new[] { "/app/changed.exe", "/app/same.exe", "/gone/gone.exe" }, RepositoryEngine.Files.Keys);
         }
 
         [Fact]
