@@ -511,8 +511,9 @@ namespace SmartLauncher {
         }
 
         private void myList_ItemDrag(object sender, ItemDragEventArgs e) {
-            // MultiSelect is off, so the first selected item is the dragged one.
-            DragDropApplication(myList.SelectedItems[0].Text, myList.SelectedItems[0].Tag.ToString());
+            // MultiSelect is off, so the first selected item is the dragged one. Update Center
+            // items carry no Tag, which gives an empty path, and DragDropApplication drags nothing.
+            DragDropApplication(myList.SelectedItems[0].Text, Convert.ToString(myList.SelectedItems[0].Tag));
         }
 
         /// <summary>

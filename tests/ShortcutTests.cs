@@ -119,6 +119,13 @@ namespace SmartLauncher.Tests
 
             Assert.Contains("FileGroupDescriptor", formats);
             Assert.Equal(File.ReadAllBytes(Link("office/writer.lnk")), contents);
+
+            // Update Center items carry no shortcut: their drag does nothing.
+            formats = null;
+            Modal.Call(form, "mnuUpdateCenter_Click", null, EventArgs.Empty);
+            list.Items[0].Selected = true;
+            Modal.Call(form, "myList_ItemDrag", list, new ItemDragEventArgs(MouseButtons.Left, list.Items[0]));
+            Assert.Null(formats);
         }
     }
 }
