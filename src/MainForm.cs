@@ -29,6 +29,10 @@ namespace SmartLauncher {
 
             Icon = IconEngine.GetApplicationIcon();
             mySystray.Icon = Icon;
+            // A window restored as minimised starts without a taskbar button. popupRestore_Click
+            // turns the button back on. It is set here, before the window exists: Mono recreates a
+            // shown window for it, and a start minimised in Load then waits for the old one forever.
+            ShowInTaskbar = (Settings.Default.WindowState != FormWindowState.Minimized);
         }
         // ----------------------------------------------------------------------------------------
         void ProcessStop(object sender, ProcessEventArgs e) {
@@ -141,6 +145,8 @@ namespace SmartLauncher {
             }
 
             SaveSettings();
+            // The tray icon goes with the window, while the display is still there.
+            mySystray.Visible = false;
         }
 
         private void MainForm_Resize(object sender, EventArgs e) {
@@ -607,9 +613,6 @@ namespace SmartLauncher {
         private void LoadSettings() {
             // Restore settings
             WindowState = Settings.Default.WindowState;
-            // A window restored as minimised starts without a taskbar button. popupRestore_Click
-            // turns the button back on.
-            ShowInTaskbar = (WindowState != FormWindowState.Minimized);
 
             mnuToolbar.Checked = Settings.Default.ToolbarVisible;
             myToolbar.Visible = Settings.Default.ToolbarVisible;

@@ -153,6 +153,22 @@ namespace SmartLauncher.Tests
         }
 
         [Fact]
+        public void SavedInTheTrayTheNextStartComesUpThereAndRestoreGivesAWorkingWindow()
+        {
+            Settings.Default.HideWhenMinimized = true;
+            Settings.Default.WindowState = FormWindowState.Minimized;
+            MainForm form = TestRepository.OpenMainForm();
+            Assert.True(TestRepository.WaitFor(() => !form.Visible, 5));
+            Assert.True(Modal.Field<NotifyIcon>(form, "mySystray").Visible);
+
+            Modal.Field<ToolStripMenuItem>(form, "popupRestore").PerformClick();
+            Modal.Field<ToolStripMenuItem>(form, "mnuUpdateCenter").PerformClick();
+
+            Assert.True(TestRepository.WaitFor(() => form.Visible && form.WindowState == FormWindowState.Normal && form.ShowInTaskbar, 5));
+            Assert.Equal("Application Update Center", Modal.Field<WinAppCS.PaneCaption>(form, "myCaption").Text);
+        }
+
+        [Fact]
         public void QuittingAsksFirstWithConfirmExit()
         {
             Settings.Default.ConfirmExit = true;
