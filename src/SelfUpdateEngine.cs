@@ -155,7 +155,12 @@ namespace SmartLauncher
             {
                 string localFile = Path.Combine(localFolder, Path.GetFileName(remoteFile));
                 try { File.Copy(remoteFile, localFile, true); }
-                catch { /* ok */ }
+                catch
+                {
+                    // A file that could not be retrieved gets its backup back, which RemoveOldFiles would delete.
+                    string oldFile = Path.Combine(localFolder, string.Format("{0}{1}", PFX_OLD, Path.GetFileName(remoteFile)));
+                    if (File.Exists(oldFile)) { File.Delete(localFile); File.Move(oldFile, localFile); }
+                }
             }
         }
     }

@@ -108,6 +108,9 @@ namespace SmartLauncher.Tests
             File.SetLastWriteTime(remote, TestRepository.NewDate);
             TestRepository.Write(repository.Remote, "readme.txt", "new release", TestRepository.NewDate);
             string local = repository.InstallLauncher(repository.Local);
+            // A file of the share that cannot be read (a socket, which no one can open) keeps its local copy.
+            TestRepository.Write(repository.Local, "notes.txt", "kept", TestRepository.OldDate);
+            TestRepository.Run("python3", "-c \"import socket; socket.socket(socket.AF_UNIX).bind('notes.txt')\"", repository.Remote).WaitForExit();
 
             repository.StartLauncher("");
             Assert.True(Shows(repository.Name));
@@ -115,6 +118,7 @@ namespace SmartLauncher.Tests
 
             Assert.True(Shows(MainWindow));
             Assert.Equal("new release", File.ReadAllText(Path.Combine(repository.Local, "readme.txt")));
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(repository.Local, "notes.txt")));
             Assert.Equal(TestRepository.NewDate, File.GetLastWriteTime(local));
             Assert.DoesNotContain(Directory.GetFiles(repository.Local), f => Path.GetFileName(f).StartsWith("old_") || Path.GetFileName(f).StartsWith("Self_"));
         }
