@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using SmartLauncher.Properties;
 
@@ -60,8 +61,9 @@ namespace SmartLauncher
                     {
                         AsyncCompareInvoker = new AsyncCompareInvokerDelegate(SyncEngine.Compare);
                         // Compare runs on a thread-pool thread, and Main goes straight on to the
-                        // main form without waiting for it.
-                        AsyncCompareResult = AsyncCompareInvoker.BeginInvoke(ApplicationStartInfo.LocalRoot + "\\", true, new AsyncCallback(AsyncCompareCallback), null);
+                        // main form without waiting for it. The state is this thread's context,
+                        // where the callback hands its result on.
+                        AsyncCompareResult = AsyncCompareInvoker.BeginInvoke(ApplicationStartInfo.LocalRoot + "\\", true, new AsyncCallback(AsyncCompareCallback), new WindowsFormsSynchronizationContext());
                     }
                     else
                     {
@@ -114,17 +116,20 @@ namespace SmartLauncher
         }
 
         /// <summary>
-        /// This runs on the worker thread that ran Compare, not the UI thread, so the dialog gets
-        /// its own modal loop there.
+        /// This runs on the worker thread that ran Compare, so the result is taken, and the dialog
+        /// shown, on the UI thread, once the main form's message loop runs.
         /// </summary>
         private static void AsyncCompareCallback(IAsyncResult result)
         {
-            int changes = AsyncCompareInvoker.EndInvoke(result);
-            if (changes > 0)
+            ((SynchronizationContext)result.AsyncState).Post(delegate
             {
-                DoUpdateDialog updateDialog = new DoUpdateDialog();
-                updateDialog.ShowDialog();
-            }
+                int changes = AsyncCompareInvoker.EndInvoke(result);
+                if (changes > 0)
+                {
+                    DoUpdateDialog updateDialog = new DoUpdateDialog();
+                    updateDialog.ShowDialog();
+                }
+            }, null);
         }
     }
 }
