@@ -486,8 +486,9 @@ namespace SmartLauncher
 			mnuLaunchpad.Visible = !basicMode;
 			mnuUpdateCenter.Visible = !basicMode;
 			toolStripMenuItem1.Visible = !basicMode;
-			panelInfo.Visible = !basicMode;
-			splitterInfo.Visible = !basicMode;
+			// Advanced mode shows the information panel as mnuInfo, restored by LoadSettings, says.
+			panelInfo.Visible = !basicMode && mnuInfo.Checked;
+			splitterInfo.Visible = panelInfo.Visible;
 			toolStripMenuItem2.Visible = !basicMode;
 			mnuInfo.Visible = !basicMode;
 			toolStripMenuItem3.Visible = !basicMode;

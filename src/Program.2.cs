@@ -14,7 +14,7 @@ namespace SmartLauncher
 		{
             // Shell mode opens the launcher window; otherwise only the target application's folder
             // is updated before it is started.
-            if (ApplicationStartInfo.StartMode == StartMode.Shell)
+            if (ApplicationStartInfo.StartMode == StartModes.Normal)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
