@@ -258,7 +258,7 @@ namespace SmartLauncher {
                 }
                 // Sizes are shown in KB. For example, 2,097,152 bytes displays as "2,048 KB" with
                 // English separators.
-                appItem.SubItems.Add(String.Format("{0:###,###,###.##} KB", item.Size / 1024));
+                appItem.SubItems.Add(String.Format("{0:###,###,##0.##} KB", item.Size / 1024));
                 // The Tag carries the path read back by double-click, Enter and drag.
                 appItem.Tag = item.AbsolutePath;
                 myList.Items.Add(appItem);
@@ -324,7 +324,7 @@ namespace SmartLauncher {
                 ListViewItem lvItem = new ListViewItem(item.FileName, item.ImageIndex, group);
                 myList.Items.Add(lvItem);
                 lvItem.SubItems.Add(item.Action.ToString());
-                lvItem.SubItems.Add(String.Format("{0:###,###,###.##} KB", item.Size / 1024));
+                lvItem.SubItems.Add(String.Format("{0:###,###,##0.##} KB", item.Size / 1024));
 
                 i++;
 

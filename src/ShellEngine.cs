@@ -122,9 +122,11 @@ namespace SmartLauncher
                 shell.Save();
             }
 
+            // The count of the links deleted above, taken before the list is emptied.
+            int removed = shortcuts.Count;
             shortcuts.Clear();
 
-            return shortcuts.Count;
+            return removed;
         }
 
         /// <summary>

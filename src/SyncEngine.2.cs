@@ -121,7 +121,8 @@ namespace SmartLauncher
             if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs(string.Format("Starting Repository Synchronization"), SyncEngine.files.Count));
 
             // The first failing file ends the loop and later items are not attempted; without a
-            // backup the update stays partly applied.
+            // backup the update stays partly applied, and false is returned.
+            bool succeeded = true;
             try
             {
                 int s = 0;
@@ -145,6 +146,7 @@ namespace SmartLauncher
             {
                 MessageBox.Show("The update process did not succeed", Settings.Default.ShellHome, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (doBackup) RollbackTransaction();
+                succeeded = false;
             }
             #endregion
 
@@ -161,7 +163,7 @@ namespace SmartLauncher
 
             if (ProcessStop != null) ProcessStop(null, new ProcessEventArgs("Synchronization completed", 0));
 
-            return true;
+            return succeeded;
         }
 
         #region MISE AU POINT DES COMPTES RENDUS
@@ -189,7 +191,7 @@ namespace SmartLauncher
             if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs("Starting local repository backup", SyncEngine.files.Count));
 
             // backup dir :
-            backupDir = Path.Combine(Path.GetTempPath(), "IAC_" + DateTime.Now.ToString("yyyyMMddhhmmss"));
+            backupDir = Path.Combine(Path.GetTempPath(), "IAC_" + DateTime.Now.ToString("yyyyMMddHHmmss"));
 
             // deletes the existing back-up and recreate it :
             if (Directory.Exists(backupDir)) Directory.Delete(backupDir, true);
@@ -197,6 +199,7 @@ namespace SmartLauncher
             Directory.CreateDirectory(backupDir);
 
             // backup :
+            SyncEngine.backup.Clear();
             int s = 0;
             SyncItem item;
             foreach (SyncItem f in SyncEngine.files.Values)

@@ -249,12 +249,14 @@ namespace SmartLauncher
       if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs("Starting local repository backup", files.Count));
 
       // Inizializzo la variabile statica con il nome del backup della transazione corrente e lo creo, svuotandolo se già esiste
-      backupDir = Path.Combine(Path.GetTempPath(), "IAC_" + DateTime.Now.ToString("yyyyMMddhhmmss"));
+      backupDir = Path.Combine(Path.GetTempPath(), "IAC_" + DateTime.Now.ToString("yyyyMMddHHmmss"));
       if (Directory.Exists(backupDir))
       {
         Directory.Delete(backupDir, true);
       }
       Directory.CreateDirectory(backupDir);
+      // Only this run's copies are listed, also when no Compare came between two runs.
+      backup.Clear();
 
       // Preparo la progress-bar con il totale dei file da analizzare (tutti quelli in elenco).
       // Per evitare di trasferire oggetti mi conviene scorrere tutti i file, ma ho bisogno solamente
