@@ -77,8 +77,6 @@ namespace SmartLauncher
             // No path is passed, so the icon comes from the directory attribute alone.
             Shell32.SHGetFileInfo(null, Shell32.FILE_ATTRIBUTE_DIRECTORY, ref shfi, (uint)Marshal.SizeOf(shfi), flags);
 
-            Icon.FromHandle(shfi.hIcon);
-
             Icon icon = (Icon)Icon.FromHandle(shfi.hIcon).Clone();
             User32.DestroyIcon(shfi.hIcon);
 

@@ -200,8 +200,7 @@ namespace SmartLauncher
 			btnLaunchpad.Checked = false;
 			btnUpdateCenter.Checked = true;
 			Cursor = Cursors.WaitCursor;
-			int i = SyncEngine.Compare(ApplicationStartInfo.LocalRoot + "\\", true);
-			i.ToString();
+			SyncEngine.Compare(ApplicationStartInfo.LocalRoot + "\\", true);
 			myList.Items.Clear();
 			myList.Groups.Clear();
 			myList.Columns.Clear();

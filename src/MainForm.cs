@@ -301,8 +301,7 @@ namespace SmartLauncher {
             Cursor = Cursors.WaitCursor;
 
             // Scan the repository
-            int j = SyncEngine.Compare(ApplicationStartInfo.LocalRoot + "\\", true);
-            string s = j.ToString();
+            SyncEngine.Compare(ApplicationStartInfo.LocalRoot + "\\", true);
 
             // Clear the control
             myList.Items.Clear();
@@ -450,7 +449,6 @@ namespace SmartLauncher {
         }
 
         private void mnuSysInfo_Click(object sender, EventArgs e) {
-            BugReportManager rm = new BugReportManager();
             BugReportDialog form = new BugReportDialog(new BugReportManager());
             form.ShowDialog();
         }

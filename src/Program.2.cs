@@ -32,8 +32,7 @@ namespace SmartLauncher
 
                     // The trailing backslash makes Compare's GetDirectoryName return LocalRoot
                     // itself rather than its parent.
-                    int i = SyncEngine.Compare(ApplicationStartInfo.LocalRoot + "\\", true);
-                    i.ToString();
+                    SyncEngine.Compare(ApplicationStartInfo.LocalRoot + "\\", true);
 
                     // Indeterminate counts as no backup.
                     bool doBackup = Settings.Default.AutomaticBackup == CheckState.Checked;

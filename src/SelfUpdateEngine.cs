@@ -87,17 +87,12 @@ namespace SmartLauncher
                 if (!File.Exists(remoteFile)) return;
 
                 // Verify versions
-                DateTime startDate = DateTime.Now;
-                TimeSpan t0 = startDate.TimeOfDay;
+                TimeSpan remoteStart = DateTime.Now.TimeOfDay;
                 RepositoryItem remoteItem = new RepositoryItem(remoteFile, false);
-                DateTime endDate1 = DateTime.Now;
-                TimeSpan t1 = endDate1.TimeOfDay;
-                remoteTime = t1 - t0;
-                DateTime startDate2 = DateTime.Now;
-                TimeSpan t2 = startDate2.TimeOfDay;
+                remoteTime = DateTime.Now.TimeOfDay - remoteStart;
+                TimeSpan localStart = DateTime.Now.TimeOfDay;
                 RepositoryItem localItem = new RepositoryItem(localFile, true);
-                TimeSpan endTime = DateTime.Now.TimeOfDay;
-                localTime = endTime - t2;
+                localTime = DateTime.Now.TimeOfDay - localStart;
                 if (localItem.VersionDate != remoteItem.VersionDate)
                 {
                     if (Settings.Default.SelfUpdateSilent || MessageBox.Show(string.Format("The official version of [{0}] differs from your local copy. Would you like to update it now?\n\n- Your local has been published on {1}\n- The remote version has been published on {2}", Settings.Default.ShellHome, localItem.VersionDate, remoteItem.VersionDate), Settings.Default.ShellHome, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
