@@ -374,8 +374,8 @@ namespace SmartLauncher
 
 		private void myList_KeyDown(object sender, KeyEventArgs e)
 		{
-			// Key value 13 is Enter, which acts like a double-click.
-			if (e.KeyValue == 13)
+			// Enter acts like a double-click.
+			if (e.KeyCode == Keys.Enter)
 			{
 				e.Handled = false;
 				myList_DoubleClick(sender, e);
@@ -469,7 +469,7 @@ namespace SmartLauncher
 				i.Visible = true;
 				counter++;
 			}
-			for (; counter < 10;counter++)
+			for (; counter < MruList.MaxItems;counter++)
 			{
 				mnuFile.DropDownItems["mnuMru" + counter].Visible = false;
 				myToolbar.Items["btnMru" + counter].Visible = false;

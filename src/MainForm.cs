@@ -494,8 +494,8 @@ namespace SmartLauncher {
         }
 
         private void myList_KeyDown(object sender, KeyEventArgs e) {
-            // 13 is the Enter key, which runs the selection just as a double-click does.
-            if (e.KeyValue == 13) {
+            // Enter runs the selection just as a double-click does.
+            if (e.KeyCode == Keys.Enter) {
                 e.Handled = false;
                 myList_DoubleClick(sender, e);
             }
@@ -687,7 +687,7 @@ namespace SmartLauncher {
 
             // This hides every slot after the last used one. With ShowMRU off, i is still 0, so
             // all ten are hidden.
-            while (i < 10) {
+            while (i < MruList.MaxItems) {
                 mnuFile.DropDownItems[string.Format("mnuMru{0}", i)].Visible = false;
                 myToolbar.Items[string.Format("btnMru{0}", i)].Visible = false;
                 myPopup.Items[string.Format("popupMru{0}", i)].Visible = false;
