@@ -271,7 +271,7 @@ namespace SmartLauncher
 			}
 			else
 			{
-				backup = Settings.Default.AutomaticBackup == CheckState.Checked ? true : false;
+				backup = Settings.Default.AutomaticBackup == CheckState.Checked;
 			}
 			Cursor = Cursors.WaitCursor;
 			myStatusProgress.Visible = true;
@@ -416,13 +416,8 @@ namespace SmartLauncher
 		private void SaveSettings()
 		{
 			Settings.Default.WindowState = this.WindowState;
-			Settings.Default.ToolbarVisible = myToolbar.Visible;
-			// The second assignment wins, so the saved value is the menu check state. The same
-			// holds for the next two pairs.
 			Settings.Default.ToolbarVisible = mnuToolbar.Checked;
-			Settings.Default.StatusbarVisible = myStatusbar.Visible;
 			Settings.Default.StatusbarVisible = mnuStatusbar.Checked;
-			Settings.Default.InformationVisible = panelInfo.Visible;
 			Settings.Default.InformationVisible = mnuInfo.Checked;
 			Settings.Default.ViewMode = myList.View;
 			Settings.Default.Save();

@@ -61,7 +61,6 @@ namespace SmartLauncher
                     // under the Visual Studio hosting process.
                     shell.Path = Environment.GetCommandLineArgs()[0].ToLower().Replace(".vshost", "");
                     shell.WorkingDirectory = Path.GetDirectoryName(ri.AbsolutePath);
-                    shell.Arguments = ri.AbsolutePath;
                     shell.Arguments = key;
                     shell.Description = ri.ProductName;
                     shell.IconPath = ri.AbsolutePath;

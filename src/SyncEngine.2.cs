@@ -118,7 +118,7 @@ namespace SmartLauncher
             #endregion
 
             #region SYNCHRONISATION
-            if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs(string.Format("Starting Repository Synchronization"), SyncEngine.files.Count));
+            if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs("Starting Repository Synchronization", SyncEngine.files.Count));
 
             // The first failing file ends the loop and later items are not attempted; without a
             // backup the update stays partly applied, and false is returned.

@@ -244,7 +244,7 @@ namespace SmartLauncher
       SyncItem file;
       #endregion
 
-      Trace.WriteLine(String.Format("START  SyncEngine.BeginTransaction"));
+      Trace.WriteLine("START  SyncEngine.BeginTransaction");
 
       if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs("Starting local repository backup", files.Count));
 
@@ -283,18 +283,18 @@ namespace SmartLauncher
       }
       if (ProcessStop != null) ProcessStop(null, new ProcessEventArgs("Backup completed", 0));
 
-      Trace.WriteLine(String.Format("FINISH SyncEngine.BeginTransaction"));
+      Trace.WriteLine("FINISH SyncEngine.BeginTransaction");
     }
 
 
     private static void CommitTransaction()
     {
-      Trace.WriteLine(String.Format("START  SyncEngine.CommitTransaction"));
+      Trace.WriteLine("START  SyncEngine.CommitTransaction");
       if (Directory.Exists(backupDir))
       { 
         Directory.Delete(backupDir, true);
       }
-      Trace.WriteLine(String.Format("FINISH SyncEngine.CommitTransaction"));
+      Trace.WriteLine("FINISH SyncEngine.CommitTransaction");
     }
 
 
@@ -304,7 +304,7 @@ namespace SmartLauncher
       int count = 0;
       #endregion
 
-      Trace.WriteLine(String.Format("START  SyncEngine.RollbackTransaction"));
+      Trace.WriteLine("START  SyncEngine.RollbackTransaction");
       if (ProcessStart != null) ProcessStart(null, new ProcessEventArgs("Restoring local repository (1/2)", backup.Count));
 
       // Trasferisco dalla cartella di back-up al repository originale i file copiati precedentemente.
@@ -337,7 +337,7 @@ namespace SmartLauncher
         catch { }
       }
       if (ProcessStop != null) ProcessStop(null, new ProcessEventArgs("Restoring local repository", 0));
-      Trace.WriteLine(String.Format("FINISH SyncEngine.RollbackTransaction"));
+      Trace.WriteLine("FINISH SyncEngine.RollbackTransaction");
     }
 
 
